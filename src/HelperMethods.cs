@@ -19,7 +19,7 @@ namespace BLL.Recruitment.Helper
         {
             try
             {
-                string path = ApplicationContext.AppConfiguration.ErpPhysicalPath; ;
+                string path = ApplicationContext.AppConfiguration.ErpPhysicalPath;
                 if (string.IsNullOrEmpty(ApplicationContext.AppConfiguration.ErpPublishURL))
                 {
                     return string.Empty;
