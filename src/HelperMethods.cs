@@ -19,12 +19,10 @@ namespace BLL.Recruitment.Helper
         {
             try
             {
-                string path = ApplicationContext.AppConfiguration.ErpPhysicalPath;
                 if (string.IsNullOrEmpty(ApplicationContext.AppConfiguration.ErpPublishURL))
                 {
                     return string.Empty;
                 }
-                string webURL = ApplicationContext.AppConfiguration.ErpPublishURL.EndsWith('/') ? ApplicationContext.AppConfiguration.ErpPublishURL : ApplicationContext.AppConfiguration.ErpPublishURL + "/";
                 // The backslash separators make this a Windows-style path under the interview
                 // result folder, e.g. folder\0000042\photo.jpg.
                 string physicalPath = System.IO.Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderInterviewResult +  "\\" + id.ToString(Format) + "\\", fileName);
@@ -40,7 +38,7 @@ namespace BLL.Recruitment.Helper
                     return string.Empty;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return string.Empty;
             }
@@ -53,12 +51,10 @@ namespace BLL.Recruitment.Helper
         {
             try
             {
-                string path = ApplicationContext.AppConfiguration.ErpPhysicalPath;
                 if (string.IsNullOrEmpty(ApplicationContext.AppConfiguration.ErpPublishURL))
                 {
                     return string.Empty;
                 }
-                string webURL = ApplicationContext.AppConfiguration.ErpPublishURL.EndsWith('/') ? ApplicationContext.AppConfiguration.ErpPublishURL : ApplicationContext.AppConfiguration.ErpPublishURL + "/";
                 string physicalPath = System.IO.Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderPersonalData + "\\" + id.ToString(Format) + "\\", fileName);
                 string webPath = ApplicationContext.AppConfiguration.PersonalDataURL + id.ToString(Format) + "/" + fileName;
                 if (System.IO.File.Exists(physicalPath))
@@ -70,7 +66,7 @@ namespace BLL.Recruitment.Helper
                     return string.Empty;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return string.Empty;
             }
